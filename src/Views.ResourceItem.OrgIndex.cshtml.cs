@@ -5,7 +5,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -20,7 +19,6 @@ namespace ASP
     #line hidden
     
     #line 2 "..\..\Views\ResourceItem\OrgIndex.cshtml"
-    using U.Util.AppCode;
     
     #line default
     #line hidden
@@ -32,19 +30,16 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\ResourceItem\OrgIndex.cshtml"
-    using U.Util.Resouce;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\ResourceItem\OrgIndex.cshtml"
-    using U.Util.PARA.Mp.V10.Promotion.Modules;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\ResourceItem\OrgIndex.cshtml"
-    using U.Util.PARA.Mp.V10.Promotion;
     
     #line default
     #line hidden
