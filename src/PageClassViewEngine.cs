@@ -45,11 +45,6 @@ namespace ASP
             return new PageClassView(controllerContext, viewPath, masterPath);
         }
 
-        protected override IView CreatePartialView(ControllerContext controllerContext, string partialPath)
-        {
-            return new PageClassView(controllerContext, partialPath, null);
-        }
-
         private class PageClassView : RazorView
         {
             public PageClassView(ControllerContext controllerContext, string viewPath, string layoutPath)
