@@ -29,6 +29,8 @@ http {
     }
 }
 CONF
+# Ctrl-C stops both: background commands of a script ignore it themselves.
+trap 'kill $(jobs -p) 2>/dev/null' EXIT
 fastcgi-mono-server4 /applications=/:"$PWD/src/" /socket=tcp:127.0.0.1:$fcgi &
 nginx -e "$run/error.log" -c "$run/nginx.conf" -p "$run" &
 echo "Serving http://127.0.0.1:$port/"
