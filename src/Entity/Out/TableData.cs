@@ -4,7 +4,6 @@ namespace U.Entity.Out
     public class TableData
     {
         public int code { get; set; }
-        public string msg { get; set; }
         public int count { get; set; }
         public object data { get; set; }
     }
